@@ -176,7 +176,9 @@ public partial class FrmYalwaComPySetting : UIEditForm
 
         try
         {
-            FilterPhoneInitial.Text = FilterPhoneInitial.Text.Replace("，", "");
+            var caret = FilterPhoneInitial.SelectionStart;
+            FilterPhoneInitial.Text = FilterPhoneInitial.Text.Replace(",", "，");
+            FilterPhoneInitial.SelectionStart = caret;
             Session.Cfg.FilterPhoneInitial = FilterPhoneInitial.Text;
         
             if (string.IsNullOrEmpty(PhoneFormat.Text) || string.IsNullOrEmpty(FilterPhoneInitial.Text))
