@@ -99,6 +99,7 @@ public partial class FrmYalwaComPySetting : UIEditForm
                 1);
 
             a = 3;
+            foreach (var box in new[] { IntervalListMin, IntervalListMax, IntervalNextPageMin, IntervalNextPageMax, IntervalDetailMin, IntervalDetailMax }) System.Convert.ToInt32(box.Text);
             Session.Cfg.Username = Username.Text;
             Session.Cfg.Password = Password.Text.EncryptRSA("");
             Session.Cfg.IsSaveOnlyHasPhone = IsSaveOnlyHasPhone.Checked;
@@ -110,11 +111,12 @@ public partial class FrmYalwaComPySetting : UIEditForm
             Session.Cfg.IntervalDetailMax = System.Convert.ToInt32(IntervalDetailMax.Text);
             Session.Cfg.FilterUrls = FilterUrls.Text;
 
-            Session.LastUpdate = System.DateTime.Now;
+            Session.LastUpdate = System.DateTime.UtcNow;
         }
         catch (System.Exception ex)
         {
             App.Debug($"Lineyanm保存设置失败({a})：{ex.Message}", "Lineyanm保存设置失败");
+            DialogResult = System.Windows.Forms.DialogResult.None;
         }
     }
 
@@ -159,7 +161,7 @@ public partial class FrmYalwaComPySetting : UIEditForm
         LblOptions.Text = ct.Options;
         IsSaveOnlyHasPhone.Text = ct.IsSaveOnlyHasPhone;
         LblInterval.Text = ct.Interval;
-        LblIntervalList.Text = ct.GetDetail;
+        LblIntervalList.Text = ct.GetList;
         LblIntervalNextPage.Text = ct.NextPage;
         LblIntervalDetail.Text = ct.GetDetail;
         LblSecond1.Text = ct.Seconds;

@@ -59,7 +59,7 @@ namespace Obsalin.Tests
             return new[] { cfg.IntervalListMin, cfg.IntervalListMax, cfg.IntervalNextPageMin, cfg.IntervalNextPageMax, cfg.IntervalDetailMin, cfg.IntervalDetailMax };
         }
 
-        private static AppSession FillAndClickOk(string intervalListMin)
+        private static AppSession FillAndClickOk(string intervalListMin, out DialogResult result)
         {
             var session = new AppSession("yalwa", "yalwa.com", new AppSettings()) { LastUpdate = DateTime.MinValue };
             using var form = Open(session);
@@ -72,17 +72,8 @@ namespace Obsalin.Tests
             Type(form, "IntervalListMin", intervalListMin);
             Type(form, "FilterUrls", "x.com");
             Find<Button>(form, "btnOK").PerformClick();
+            result = form.DialogResult;
             return session;
-        }
-
-        private static void AssertSavedUpToTheIntervals(AppSettings cfg)
-        {
-            Assert.Equal("bob", cfg.Username);
-            Assert.NotEqual("pw", cfg.Password);
-            Assert.Equal("pw", cfg.Password.DecryptRSA(""));
-            Assert.Equal("format(0day);", cfg.PhoneFormat);
-            Assert.Equal("812", cfg.FilterPhoneInitial);
-            Assert.True(cfg.IsSaveOnlyHasPhone);
         }
 
         [Fact]
@@ -113,24 +104,31 @@ namespace Obsalin.Tests
         [Fact]
         public void OkSavesEveryFieldIntoTheSession()
         {
-            var session = FillAndClickOk("2");
+            var session = FillAndClickOk("2", out var result);
 
-            AssertSavedUpToTheIntervals(session.Cfg);
+            Assert.Equal(DialogResult.OK, result);
+            Assert.Equal("bob", session.Cfg.Username);
+            Assert.NotEqual("pw", session.Cfg.Password);
+            Assert.Equal("pw", session.Cfg.Password.DecryptRSA(""));
+            Assert.Equal("format(0day);", session.Cfg.PhoneFormat);
+            Assert.Equal("812", session.Cfg.FilterPhoneInitial);
+            Assert.True(session.Cfg.IsSaveOnlyHasPhone);
             Assert.Equal(new[] { 2, 3, 4, 5, 6, 7 }, Intervals(session.Cfg));
             Assert.Equal("x.com", session.Cfg.FilterUrls);
             Assert.NotEqual(DateTime.MinValue, session.LastUpdate);
         }
 
         [Fact]
-        public void OkWithAnIntervalThatIsNotANumberReportsAndSavesNothingAfterIt()
+        public void OkWithAnIntervalThatIsNotANumberReportsKeepsTheDialogOpenAndSavesNothing()
         {
             var error = new StringWriter();
             var stderr = Console.Error;
             Console.SetError(error);
             AppSession session;
+            DialogResult result;
             try
             {
-                session = FillAndClickOk("abc");
+                session = FillAndClickOk("abc", out result);
             }
             finally
             {
@@ -138,7 +136,9 @@ namespace Obsalin.Tests
             }
 
             Assert.Contains("(3)", error.ToString());
-            AssertSavedUpToTheIntervals(session.Cfg);
+            Assert.Equal(DialogResult.None, result);
+            Assert.Equal("", session.Cfg.Username);
+            Assert.Equal("", session.Cfg.Password);
             Assert.Equal(Intervals(new AppSettings()), Intervals(session.Cfg));
             Assert.Equal("", session.Cfg.FilterUrls);
             Assert.Equal(DateTime.MinValue, session.LastUpdate);
