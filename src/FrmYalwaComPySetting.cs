@@ -82,13 +82,13 @@ public partial class FrmYalwaComPySetting : UIEditForm
 
     private void btnOK_Click(object sender, System.EventArgs e)
     {
-        int a = 0;
+        int step = 0;
         try
         {
             Session.Cfg.PhoneFormat = PhoneFormat.Text;
             Session.Cfg.FilterPhoneInitial = FilterPhoneInitial.Text;
 
-            a = 2;
+            step = 2;
             if (IntervalListMin.Text == "可留空") IntervalListMin.Text = "3";
             if (IntervalListMax.Text == "默认留空") IntervalListMax.Text = "5";
             if (IntervalNextPageMin.Text == "留空") IntervalNextPageMin.Text = "3";
@@ -98,7 +98,7 @@ public partial class FrmYalwaComPySetting : UIEditForm
             if (StringHelper.Right(FilterUrls.Text, 1) == "全部地址") FilterUrls.Text = StringHelper.Left(FilterUrls.Text, FilterUrls.Text.Length -
                 1);
 
-            a = 3;
+            step = 3;
             foreach (var box in new[] { IntervalListMin, IntervalListMax, IntervalNextPageMin, IntervalNextPageMax, IntervalDetailMin, IntervalDetailMax }) System.Convert.ToInt32(box.Text);
             Session.Cfg.Username = Username.Text;
             Session.Cfg.Password = Password.Text.EncryptRSA("");
@@ -115,7 +115,7 @@ public partial class FrmYalwaComPySetting : UIEditForm
         }
         catch (System.Exception ex)
         {
-            App.Debug($"Lineyanm保存设置失败({a})：{ex.Message}", "Lineyanm保存设置失败");
+            App.Debug($"Lineyanm保存设置失败({step})：{ex.Message}", "Lineyanm保存设置失败");
             DialogResult = System.Windows.Forms.DialogResult.None;
         }
     }
