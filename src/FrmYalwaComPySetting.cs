@@ -71,8 +71,7 @@ public partial class FrmYalwaComPySetting : UIEditForm
 
     private void BtnReset_Click(object sender, System.EventArgs e)
     {
-        var cfg = new AppSettings();
-        SetCfg(cfg);
+        SetCfg(new AppSettings());
     }
 
     private void IsSaveOnlyHasPhone_CheckedChanged(object sender, System.EventArgs e)
