@@ -1,4 +1,4 @@
-// The shared namespaces that FrmYalwaComPySetting.2.cs imports; nothing in them is used yet.
+// The shared namespaces that FrmYalwaComPySetting.Usings.cs imports; nothing in them is used yet.
 namespace Obsalin.Shared
 {
 }
